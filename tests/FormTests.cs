@@ -1,0 +1,61 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace fagui.Tests
+{
+	/// <summary>
+	/// Each test runs in a new temporary working folder, as the program is started from one.
+	/// </summary>
+	public abstract class FormTests : IDisposable
+	{
+		protected readonly string Folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+		private readonly string previousFolder = Environment.CurrentDirectory;
+
+		protected FormTests()
+		{
+			Directory.CreateDirectory(Folder);
+			Environment.CurrentDirectory = Folder;
+		}
+
+		public void Dispose()
+		{
+			Environment.CurrentDirectory = previousFolder;
+			Directory.Delete(Folder, true);
+		}
+
+		protected static T Get<T>(MainForm form, string name)
+		{
+			return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+		}
+
+		protected static void Call(MainForm form, string handler)
+		{
+			typeof(MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
+				.Invoke(form, new object[] { form, EventArgs.Empty });
+		}
+	}
+
+	public class StartTests : FormTests
+	{
+		[Fact]
+		public void StartLoadsTheIniFileFromTheWorkingFolder()
+		{
+			File.WriteAllText(Path.Combine(Folder, "flacattack.ini"),
+				"[FLAC_INFO]\nEXE=C:\\flac\\flac.exe\nCOMPRESSION_LEVEL=7\n[MP3_INFO]\nUSE=y\n[REPLACEMENT_INFO]\nMATCH_EAC=n\n");
+			using (var form = new MainForm())
+			{
+				Assert.Equal("C:\\flac\\flac.exe", Get<TextBox>(form, "flacExeTextBox").Text);
+				Assert.Equal("7", Get<TextBox>(form, "flacCompressionLevelTextBox").Text);
+				Assert.Equal(7, Get<TrackBar>(form, "flacCompressionLevelTrackBar").Value);
+				Assert.True(Get<RadioButton>(form, "mp3EnabledYesRadioButton").Checked);
+				Assert.True(Get<RadioButton>(form, "replacementEacNoRadioButton").Checked);
+				Assert.True(Get<TextBox>(form, "mp3ExeTextBox").Enabled);
+			}
+		}
+	}
+}
