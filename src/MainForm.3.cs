@@ -540,10 +540,8 @@ namespace fagui
                 mp3ReplaygainExeButton.Enabled = true;
                 mp3ReplaygainOptionsTextBox.Enabled = true;
             }
-            // This reads mp3LogYesRadioButton.Enabled before the block below re-enables it, so the
-            // path fields follow the enabled state from before this call, not the one set a few
-            // lines later.
-            if (mp3LogYesRadioButton.Checked && mp3LogYesRadioButton.Enabled && flacLogYesRadioButton.Checked) {
+            // The log path fields open when the MP3 log is on and FLAC logging is on.
+            if (mp3LogYesRadioButton.Checked && flacLogYesRadioButton.Checked) {
                 mp3LogPathTextBox.Enabled = true;
                 mp3LogPathButton.Enabled = true;
                 mp3LogFilenameComboBox.Enabled = true;

@@ -45,10 +45,8 @@ namespace fagui
 				mpcReplaygainExeButton.Enabled = true;
 				mpcReplaygainOptionsTextBox.Enabled = true;
 			}
-			// Log path fields open only if this encoder's log Yes is checked and already enabled,
-			// and FLAC logging is on. The test reads Enabled before the block below sets it, so it
-			// sees the state left by earlier handlers.
-			if (mpcLogYesRadioButton.Checked && mpcLogYesRadioButton.Enabled && flacLogYesRadioButton.Checked)
+			// Log path fields open only if this encoder's log Yes is checked and FLAC logging is on.
+			if (mpcLogYesRadioButton.Checked && flacLogYesRadioButton.Checked)
 			{
 				mpcLogPathTextBox.Enabled = true;
 				mpcLogPathButton.Enabled = true;
@@ -159,9 +157,9 @@ namespace fagui
 				oggReplaygainExeButton.Enabled = true;
 				oggReplaygainOptionsTextBox.Enabled = true;
 			}
-			// Same gate as the mpc handler: encoder log Yes must be checked and already enabled,
-			// and FLAC logging must be on.
-			if (oggLogYesRadioButton.Checked && oggLogYesRadioButton.Enabled && flacLogYesRadioButton.Checked)
+			// Same gate as the mpc handler: encoder log Yes must be checked and FLAC logging must be
+			// on.
+			if (oggLogYesRadioButton.Checked && flacLogYesRadioButton.Checked)
 			{
 				oggLogPathTextBox.Enabled = true;
 				oggLogPathButton.Enabled = true;
@@ -251,9 +249,8 @@ namespace fagui
 				aacReplaygainExeButton.Enabled = true;
 				aacReplaygainOptionsTextBox.Enabled = true;
 			}
-			// Same three-way gate on logging as the other encoders. The FLAC log choice must be
-			// Yes.
-			if (aacLogYesRadioButton.Checked && aacLogYesRadioButton.Enabled && flacLogYesRadioButton.Checked)
+			// Same gate on logging as the other encoders. The FLAC log choice must be Yes.
+			if (aacLogYesRadioButton.Checked && flacLogYesRadioButton.Checked)
 			{
 				aacLogPathTextBox.Enabled = true;
 				aacLogPathButton.Enabled = true;

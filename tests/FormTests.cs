@@ -38,6 +38,36 @@ namespace fagui.Tests
 			typeof(MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
 				.Invoke(form, new object[] { form, EventArgs.Empty });
 		}
+
+		/// <summary>
+		/// Calls the handler and answers the modal dialog that it opens as a user would: presses its
+		/// accept button, or closes it to cancel. Returns the dialog's form.
+		/// </summary>
+		protected static Form CallAnswering(MainForm form, string handler, bool accept)
+		{
+			Form dialog = null;
+			using (var timer = new Timer { Interval = 200 })
+			{
+				timer.Tick += delegate
+				{
+					foreach (Form open in Application.OpenForms)
+						if (!(open is MainForm))
+						{
+							timer.Stop();
+							dialog = open;
+							if (accept)
+								open.AcceptButton.PerformClick();
+							else
+								open.Close();
+							return;
+						}
+				};
+				timer.Start();
+				Call(form, handler);
+			}
+			Assert.NotNull(dialog);
+			return dialog;
+		}
 	}
 
 	public class StartTests : FormTests
