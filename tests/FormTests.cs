@@ -33,6 +33,19 @@ namespace fagui.Tests
 			return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 		}
 
+		/// <summary>Writes a file of that name into the working folder and returns its path.</summary>
+		protected string NewFile(string name, string text)
+		{
+			string path = Path.Combine(Folder, name);
+			File.WriteAllText(path, text);
+			return path;
+		}
+
+		protected static void Check(MainForm form, string radioButton)
+		{
+			Get<RadioButton>(form, radioButton).Checked = true;
+		}
+
 		protected static void Call(MainForm form, string handler)
 		{
 			typeof(MainForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
@@ -75,7 +88,7 @@ namespace fagui.Tests
 		[Fact]
 		public void StartLoadsTheIniFileFromTheWorkingFolder()
 		{
-			File.WriteAllText(Path.Combine(Folder, "flacattack.ini"),
+			NewFile("flacattack.ini",
 				"[FLAC_INFO]\nEXE=C:\\flac\\flac.exe\nCOMPRESSION_LEVEL=7\n[MP3_INFO]\nUSE=y\n[REPLACEMENT_INFO]\nMATCH_EAC=n\n");
 			using (var form = new MainForm())
 			{

@@ -11,8 +11,7 @@ namespace fagui.Tests
 		[Fact]
 		public void LoadIniFillsTheControlsAndCancelChangesNothing()
 		{
-			string path = Path.Combine(Folder, "other.ini");
-			File.WriteAllText(path, "[FLAC_INFO]\nEXE=flac.exe\nFILETYPE=individual\nCOMPRESSION_LEVEL=3\nVERIFY=Y\n"
+			string path = NewFile("other.ini", "[FLAC_INFO]\nEXE=flac.exe\nFILETYPE=individual\nCOMPRESSION_LEVEL=3\nVERIFY=Y\n"
 				+ "[OGG_INFO]\nUSE=y\nCOMMENT=ripped\n[VORBISGAIN_INFO]\nUSE=y\n[REPLACEMENT_INFO]\nCOLON=-\n[CUE_INFO]\nFILENAME=%A\n");
 			using (var form = new MainForm())
 			{
@@ -43,15 +42,15 @@ namespace fagui.Tests
 			{
 				Get<TextBox>(form, "flacExeTextBox").Text = "flac.exe";
 				Get<TextBox>(form, "flacCompressionLevelTextBox").Text = "2";
-				Get<RadioButton>(form, "flacFileTypeIndividualRadioButton").Checked = true;
-				Get<RadioButton>(form, "mpcEnabledYesRadioButton").Checked = true;
+				Check(form, "flacFileTypeIndividualRadioButton");
+				Check(form, "mpcEnabledYesRadioButton");
 				Get<CheckBox>(form, "mpcTitleCheckBox").Checked = false;
-				Get<RadioButton>(form, "aacReplaygainYesRadioButton").Checked = true;
-				Get<RadioButton>(form, "flacLogYesRadioButton").Checked = true;
+				Check(form, "aacReplaygainYesRadioButton");
+				Check(form, "flacLogYesRadioButton");
 				Get<ComboBox>(form, "aacExtensionComboBox").Text = "m4a";
-				Get<RadioButton>(form, "replacementEacNoRadioButton").Checked = true;
+				Check(form, "replacementEacNoRadioButton");
 				Get<TextBox>(form, "replacementPipeTextBox").Text = "_";
-				Get<RadioButton>(form, "flacDeleteCueYesRadioButton").Checked = true;
+				Check(form, "flacDeleteCueYesRadioButton");
 				Get<SaveFileDialog>(form, "iniSaveFileDialog").FileName = path;
 				CallAnswering(form, "MenuItem3Click", true);
 			}
@@ -105,14 +104,13 @@ namespace fagui.Tests
 		[Fact]
 		public void CheckExePathsListsEachMissingToolOfTheEnabledSwitches()
 		{
-			string flac = Path.Combine(Folder, "flac.exe");
-			File.WriteAllText(flac, "");
+			string flac = NewFile("flac.exe", "");
 			using (var form = new MainForm())
 			{
 				Get<TextBox>(form, "flacExeTextBox").Text = flac;
-				Get<RadioButton>(form, "mp3EnabledYesRadioButton").Checked = true;
+				Check(form, "mp3EnabledYesRadioButton");
 				Get<TextBox>(form, "mp3ExeTextBox").Text = Path.Combine(Folder, "lame.exe");
-				Get<RadioButton>(form, "mp3ReplaygainYesRadioButton").Checked = true;
+				Check(form, "mp3ReplaygainYesRadioButton");
 				Get<TextBox>(form, "mp3ReplaygainExeTextBox").Text = flac;
 				Get<TextBox>(form, "oggExeTextBox").Text = Path.Combine(Folder, "oggenc.exe");
 
@@ -126,8 +124,7 @@ namespace fagui.Tests
 		[Fact]
 		public void CheckExePathsSaysSoWhenEveryPathExists()
 		{
-			string flac = Path.Combine(Folder, "flac.exe");
-			File.WriteAllText(flac, "");
+			string flac = NewFile("flac.exe", "");
 			using (var form = new MainForm())
 			{
 				Get<TextBox>(form, "flacExeTextBox").Text = flac;

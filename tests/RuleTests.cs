@@ -1,4 +1,3 @@
-using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -9,11 +8,6 @@ namespace fagui.Tests
 		private static bool On(MainForm form, string name)
 		{
 			return Get<Control>(form, name).Enabled;
-		}
-
-		private static void Check(MainForm form, string name)
-		{
-			Get<RadioButton>(form, name).Checked = true;
 		}
 
 		[Theory]
@@ -183,8 +177,7 @@ namespace fagui.Tests
 		[Fact]
 		public void FileBrowseButtonFillsItsBoxUnlessCancelled()
 		{
-			string exe = Path.Combine(Folder, "flac.exe");
-			File.WriteAllText(exe, "");
+			string exe = NewFile("flac.exe", "");
 			using (var form = new MainForm())
 			{
 				Get<OpenFileDialog>(form, "flacExeButtonOpenFileDialog").FileName = exe;
