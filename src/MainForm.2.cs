@@ -39,12 +39,14 @@ namespace fagui
 				else
 					this.flacFileTypeIndividualRadioButton.Checked = true;
 				this.flacCompressionLevelTextBox.Text = ini.ReadValue("FLAC_INFO","COMPRESSION_LEVEL","");
-				// COMPRESSION_LEVEL must hold a whole number within the track bar's Minimum to
-				// Maximum. An empty or missing value makes Convert.ToInt32 throw a
-				// FormatException, and an out-of-range number makes the Value setter throw
-				// ArgumentOutOfRangeException. Either one escapes the constructor, so the window
-				// is never shown. The text box keeps whatever raw text was read.
-				flacCompressionLevelTrackBar.Value = Convert.ToInt32(this.flacCompressionLevelTextBox.Text);
+				// A COMPRESSION_LEVEL that is missing, not a whole number or outside the track
+				// bar's Minimum to Maximum leaves the slider where it is, and the read-only box
+				// shows the slider's level again instead of the raw text.
+				int level;
+				if (int.TryParse(this.flacCompressionLevelTextBox.Text, out level) && level >= flacCompressionLevelTrackBar.Minimum && level <= flacCompressionLevelTrackBar.Maximum)
+					flacCompressionLevelTrackBar.Value = level;
+				else
+					this.flacCompressionLevelTextBox.Text = flacCompressionLevelTrackBar.Value.ToString();
 				// The tag switches are lower-cased before the test, so "Y" and "y" both tick the
 				// box. The USE and LOG_USE switches further down compare without lower-casing, so
 				// a "Y" there counts as No.

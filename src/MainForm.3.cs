@@ -90,11 +90,15 @@ namespace fagui
                     flacFileTypeIndividualRadioButton.Checked = true;
                 }
                 flacCompressionLevelTextBox.Text = ini.ReadValue("FLAC_INFO", "COMPRESSION_LEVEL", "");
-                // ToInt32 throws on an empty or non-numeric COMPRESSION_LEVEL, and the TrackBar
-                // throws if the number is outside its Minimum..Maximum, so this key must hold an
-                // integer in the slider's range. The text box is filled first and the slider is
-                // then set from that same text.
-                flacCompressionLevelTrackBar.Value = Convert.ToInt32(flacCompressionLevelTextBox.Text);
+                // The text box is filled first and the slider is then set from that same text. An
+                // empty, non-numeric or out-of-range COMPRESSION_LEVEL keeps the slider's level,
+                // and the read-only box shows that level again.
+                int level;
+                if (int.TryParse(flacCompressionLevelTextBox.Text, out level) && level >= flacCompressionLevelTrackBar.Minimum && level <= flacCompressionLevelTrackBar.Maximum) {
+                    flacCompressionLevelTrackBar.Value = level;
+                } else {
+                    flacCompressionLevelTextBox.Text = flacCompressionLevelTrackBar.Value.ToString();
+                }
                 // Tag flags are lower-cased before the compare, so both "y" and "Y" tick the box.
                 // Anything else, including a missing key, clears it.
                 if (ini.ReadValue("FLAC_INFO", "VERIFY", "").ToLower() == "y") {

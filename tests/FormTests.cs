@@ -100,5 +100,16 @@ namespace fagui.Tests
 				Assert.True(Get<TextBox>(form, "mp3ExeTextBox").Enabled);
 			}
 		}
+
+		[Fact]
+		public void StartWithoutACompressionLevelShowsTheSlidersLevel()
+		{
+			NewFile("flacattack.ini", "[FLAC_INFO]\nEXE=flac.exe\nVERIFY=y\n");
+			using (var form = new MainForm())
+			{
+				Assert.Equal("5", Get<TextBox>(form, "flacCompressionLevelTextBox").Text);
+				Assert.True(Get<CheckBox>(form, "flacVerifyCheckBox").Checked);
+			}
+		}
 	}
 }

@@ -31,6 +31,12 @@ namespace fagui.Tests
 				Assert.True(Get<RadioButton>(form, "replacementEacYesRadioButton").Checked);
 				Assert.Equal("-", Get<TextBox>(form, "replacementColonTextBox").Text);
 				Assert.Equal("%A", Get<ComboBox>(form, "cueFilenameComboBox").Text);
+
+				Get<OpenFileDialog>(form, "iniOpenFileDialog").FileName = NewFile("bad.ini", "[FLAC_INFO]\nCOMPRESSION_LEVEL=12\nVERIFY=n\n");
+				CallAnswering(form, "menuItem10_Click", true);
+				Assert.Equal(3, Get<TrackBar>(form, "flacCompressionLevelTrackBar").Value);
+				Assert.Equal("3", Get<TextBox>(form, "flacCompressionLevelTextBox").Text);
+				Assert.False(Get<CheckBox>(form, "flacVerifyCheckBox").Checked);
 			}
 		}
 
